@@ -1,0 +1,47 @@
+namespace MineTo
+{
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System;
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.18020")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://soap.service.fenvenor.com")]
+    public class ASNCartonItem {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=0, IsNullable=true)]
+        public string acsItemID;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=1, IsNullable=true)]
+        public string acsItemDesc;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=2, IsNullable=true)]
+        public string UPC;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=3, IsNullable=true)]
+        public Nullable<int> shipQty;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool shipQtySpecified;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=4)]
+        public float acsItemPrice;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Order=5, IsNullable=true)]
+        public string restrictedNFA;
+    }
+}
