@@ -97,7 +97,7 @@ namespace StandIn
         {
             string operation = call.LocalName;
             XmlSerializer[] serializers;
-            if (!_serializers.TryGetValue(operation, out serializers))
+            if (!_serializers.TryGetValue(operation, out serializers) || call.NamespaceURI != ServiceNamespace)
             {
                 MethodInfo method = Clients.SelectMany(client => client.GetMethods())
                     .FirstOrDefault(m => m.Name == operation && m.IsDefined(typeof(SoapDocumentMethodAttribute), false));
