@@ -169,7 +169,7 @@ namespace StandIn
                 acsAcctID = placed.Account,
                 acsOrder = placed.Number,
                 acsOrderSpecified = true,
-                acsOrdts = placed.Time.ToString(TimeFormat, CultureInfo.InvariantCulture),
+                acsOrdts = placed.Stamp,
                 shipToId = placed.Header.shipToAcct,
                 shipToMthd = placed.Header.shipToMthd,
                 totOrdAmt = placed.Lines.Sum(line => line.orderQty.Value * line.unitPrice)
@@ -193,7 +193,7 @@ namespace StandIn
                 shpToCity = order.shipToCity,
                 shpToStat = order.shipToState,
                 shipToZip = order.shipToZip,
-                shipDate = placed.Time.ToString(TimeFormat, CultureInfo.InvariantCulture),
+                shipDate = placed.Stamp,
                 totASNAmt = placed.Lines.Sum(line => line.allocQty.Value * line.unitPrice),
                 totASNCtn = 1,
                 totASNCtnSpecified = true
@@ -259,6 +259,11 @@ namespace StandIn
             public string ConfID
             {
                 get { return "C" + Number.ToString("D6"); }
+            }
+
+            public string Stamp
+            {
+                get { return Time.ToString(TimeFormat, CultureInfo.InvariantCulture); }
             }
         }
     }
