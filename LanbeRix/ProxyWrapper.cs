@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using System.Net.Security;
 using System.Collections.Specialized;
 
 namespace LanbeRix
@@ -48,8 +47,7 @@ namespace LanbeRix
             webRequest.Headers.Add(this.Headers);
 
             if (this.ignoreCertificateErrors)
-                webRequest.ServerCertificateValidationCallback =
-                    new RemoteCertificateValidationCallback((x, y, z, w) => true);
+                webRequest.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
 
             return webRequest;
         }
