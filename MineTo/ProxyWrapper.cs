@@ -42,8 +42,7 @@ namespace MineTo
 
         private static bool ValidateServerCertificate(object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            object owner;
-            if (sender != null && _relaxedRequests.TryGetValue(sender, out owner))
+            if (sender != null && _relaxedRequests.TryGetValue(sender, out _))
             {
                 return true;
             }
